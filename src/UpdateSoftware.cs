@@ -1,0 +1,44 @@
+using Microsoft.HomeServer.Addin.ConsoleTab;
+using System.Windows.Forms;
+
+namespace ServerAddIn
+{
+    public partial class UpdateSoftware : Form
+    {
+        private TabExtender _Parent = null;
+        public UpdateSoftware(TabExtender Parent)
+        {
+            _Parent = Parent;
+            InitializeComponent();
+            // Controls exist only after InitializeComponent, so these resource texts must follow
+            // it; they replace the designer's texts.
+            Text = Static.Resources.str_update;
+            button_upgradeExit.Text = Static.Resources.str_exit;
+            linkLabel_Download.Text = Static.Resources.str_download;
+        }
+
+        private string _Link = "";
+        public void SetVersion(string v)
+        {
+            // The version fills placeholder {0} of the resource format string.
+            textBox_upgradeAvailable.Text = string.Format(Static.Resources.str_upgrade_available, v);
+        }
+
+        public void SetLink(string s)
+        {
+            // Set this before the link is clicked.
+            _Link = s;
+        }
+
+        private void linkLabel_Download_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            _Parent.IMServices.OpenUrl(_Link);
+        }
+
+        private void button1_Click(object sender, System.EventArgs e)
+        {
+            Close();
+        }
+
+    }
+}
