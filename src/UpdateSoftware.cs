@@ -1,4 +1,3 @@
-using Microsoft.HomeServer.Addin.ConsoleTab;
 using System.Windows.Forms;
 
 namespace ServerAddIn
@@ -12,16 +11,16 @@ namespace ServerAddIn
             InitializeComponent();
             // Controls exist only after InitializeComponent, so these resource texts must follow
             // it; they replace the designer's texts.
-            Text = Static.Resources.str_update;
-            button_upgradeExit.Text = Static.Resources.str_exit;
-            linkLabel_Download.Text = Static.Resources.str_download;
+            Text = Resources.str_update;
+            button_upgradeExit.Text = Resources.str_exit;
+            linkLabel_Download.Text = Resources.str_download;
         }
 
         private string _Link = "";
         public void SetVersion(string v)
         {
             // The version fills placeholder {0} of the resource format string.
-            textBox_upgradeAvailable.Text = string.Format(Static.Resources.str_upgrade_available, v);
+            textBox_upgradeAvailable.Text = string.Format(Resources.str_upgrade_available, v);
         }
 
         public void SetLink(string s)
