@@ -22,7 +22,7 @@ namespace HostConsole
         static void Main()
         {
             Application.EnableVisualStyles();
-            IConsoleTab tab = new TabExtender(985, 570, new ConsoleServices());
+            IConsoleTab tab = new TabExtender(1160, 670, new ConsoleServices());
 
             TabControl tabs = new TabControl();
             tabs.Dock = DockStyle.Fill;
@@ -35,7 +35,7 @@ namespace HostConsole
 
             Form console = new Form();
             console.Text = "Server Console";
-            console.ClientSize = new System.Drawing.Size(1000, 600);
+            console.ClientSize = new System.Drawing.Size(1170, 700);
             console.Controls.Add(tabs);
             Application.Run(console);
         }
