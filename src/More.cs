@@ -225,10 +225,10 @@ namespace ServerAddIn
             catch (System.Exception)
             {
                 // If the check failed after a URL was already filled in, the update dialog is
-                // still offered. An empty URL is reported as up to date.
+                // still offered. An empty URL is reported as a failed check.
                 if (url.Length == 0)
                 {
-                    MessageBox.Show(Resources.str_up_to_date, Resources.str_update);
+                    MessageBox.Show(Resources.str_operation_failed, Resources.str_error);
                 }
                 else
                 {

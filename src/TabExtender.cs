@@ -46,8 +46,11 @@ namespace ServerAddIn
                     {
                         // BeginInvoke queues the callback on the thread that owns the control and
                         // returns at once, so a handler on an engine thread never updates the
-                        // panel directly; the control's handle must exist by then.
-                        item.controls[i].BeginInvoke(item.callbacks[i]);
+                        // panel directly; a control without a handle yet is skipped.
+                        if (item.controls[i].IsHandleCreated)
+                        {
+                            item.controls[i].BeginInvoke(item.callbacks[i]);
+                        }
                     }
                 }
             }
@@ -85,7 +88,10 @@ namespace ServerAddIn
                     int count = item.controls.Count;
                     for (var i = 0; i < count; i++)
                     {
-                        item.controls[i].BeginInvoke(item.callbacks[i]);
+                        if (item.controls[i].IsHandleCreated)
+                        {
+                            item.controls[i].BeginInvoke(item.callbacks[i]);
+                        }
                     }
                 }
             }
@@ -139,6 +145,8 @@ namespace ServerAddIn
                 // registered, share events find a null slot and are ignored.
                 uint cookie = obj.Advise(m_AS);
                 obj.SetAdviseLevel(cookie, 92u);
+                // The sink is unadvised when the panel is destroyed, so no event targets a dead panel.
+                m_Panel.Disposed += delegate { obj.Unadvise(cookie); };
                 // Registered after the panel exists, because the callback is bound to that panel's
                 // RefreshShares.
                 m_AS.RegisterInterest(QsmInterest.QsmInterest_Share, m_Panel, new AdviseDelegate(m_Panel.RefreshShares));

@@ -202,6 +202,7 @@ namespace ServerAddIn
         {
             login lpanel = new login(_Parent);
             lpanel.ShowDialog();
+            lpanel.Dispose();
 
             // Refreshing right away shows a newly entered licence now, instead of on the next tick
             // up to 4 seconds later. The call also restarts the timer.
@@ -245,6 +246,7 @@ namespace ServerAddIn
                 {
                     MessageBox.Show( Resources.str_iso_already_mounted,
                         Resources.str_error, MessageBoxButtons.OK );
+                    dlg.Dispose();
                     return;
                 }
 
@@ -261,6 +263,7 @@ namespace ServerAddIn
                 _Parent.IMEngine.MountIso(dlg.FileName);
                 _Parent.IMEngine.FlushSettings();
             }
+            dlg.Dispose();
         }
 
         private void toolStripButton_unmountIso_Click( object sender, EventArgs e )
@@ -362,6 +365,7 @@ namespace ServerAddIn
 
             BurnIso bform = new BurnIso( _Parent );
             bform.ShowDialog();
+            bform.Dispose();
         }
 
         private void linkLabel_about_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -574,6 +578,7 @@ namespace ServerAddIn
                 dlg.IsoName = fancyListView_mountedIso.SelectedItems[ 0 ].Text;
             }
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         private void toolStripButton_rescan_Click( object sender, EventArgs e )

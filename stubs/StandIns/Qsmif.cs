@@ -1,5 +1,5 @@
 // Stand-in for the host's storage manager interop (qsmif), which can't be had here: it keeps the
-// advised sink and raises no events.
+// advised sink until it is unadvised and raises no events.
 using System;
 
 namespace qsmif
@@ -46,6 +46,11 @@ namespace qsmif
 
         public void SetAdviseLevel(uint cookie, uint level)
         {
+        }
+
+        public void Unadvise(uint cookie)
+        {
+            _Sink = null;
         }
     }
 }

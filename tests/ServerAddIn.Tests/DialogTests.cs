@@ -102,7 +102,7 @@ namespace ServerAddIn.Tests
         }
 
         [Fact]
-        public void SameVersionOrAnUnreachableFeedIsUpToDate()
+        public void SameVersionIsUpToDateAndAnUnreachableFeedFails()
         {
             using (Session s = new Session())
             {
@@ -117,7 +117,7 @@ namespace ServerAddIn.Tests
                 More(s, "linkLabel_checkForNewVersion", Ui.Read(text => unreachable = text));
 
                 Assert.Equal("Your system is up-to-date", same);
-                Assert.Equal("Your system is up-to-date", unreachable);
+                Assert.Equal("Operation Failed", unreachable);
             }
         }
 
