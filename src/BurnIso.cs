@@ -39,13 +39,15 @@ namespace ServerAddIn
 
         private void button_browse_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Title = Resources.str_select_an_iso_file;
-            dlg.Filter = "iso files (*.iso)|*.iso";
-
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog dlg = new OpenFileDialog())
             {
-                IsoName = dlg.FileName;
+                dlg.Title = Resources.str_select_an_iso_file;
+                dlg.Filter = "iso files (*.iso)|*.iso";
+
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    IsoName = dlg.FileName;
+                }
             }
         }
 
