@@ -37,15 +37,15 @@ namespace ServerAddIn
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(More));
-            this. button_exitMore = new System.Windows.Forms.Button();
-            this. linkLabel_checkForNewVersion = new System.Windows.Forms.LinkLabel();
-            this. linkLabel_enableDisableDiagnosticLogging = new System.Windows.Forms.LinkLabel();
-            this. linkLabel_about = new System.Windows.Forms.LinkLabel();
-            this. linkLabel_copyDiagLogs = new System.Windows.Forms.LinkLabel();
-            this. pictureBox_updates = new System.Windows.Forms.PictureBox();
-            this. pictureBox_gatherDiagLogs = new System.Windows.Forms.PictureBox();
-            this. pictureBox_about = new System.Windows.Forms.PictureBox();
-            this. pictureBox_diag = new System.Windows.Forms.PictureBox();
+            this.button_exitMore = new System.Windows.Forms.Button();
+            this.linkLabel_checkForNewVersion = new System.Windows.Forms.LinkLabel();
+            this.linkLabel_enableDisableDiagnosticLogging = new System.Windows.Forms.LinkLabel();
+            this.linkLabel_about = new System.Windows.Forms.LinkLabel();
+            this.linkLabel_copyDiagLogs = new System.Windows.Forms.LinkLabel();
+            this.pictureBox_updates = new System.Windows.Forms.PictureBox();
+            this.pictureBox_gatherDiagLogs = new System.Windows.Forms.PictureBox();
+            this.pictureBox_about = new System.Windows.Forms.PictureBox();
+            this.pictureBox_diag = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_updates)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_gatherDiagLogs)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_about)).BeginInit();
