@@ -184,7 +184,6 @@ namespace ServerAddIn
             linkLabel_checkForNewVersion.Text = Resources.set_checkForNewVersion;
             linkLabel_about.Text = Resources.str_about;
             button_exitMore.Text = Resources.str_exit;
-            button_exitMore.Text = Resources.str_exit;
             linkLabel_copyDiagLogs.Text = Resources.str_copy_diag_logs;
             // The designer always says "Enable", so the link is synced to the engine's current
             // setting before the dialog is shown.
