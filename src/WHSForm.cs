@@ -84,14 +84,14 @@ namespace ServerAddIn
             {
                 nCount--;
 
-                ListViewItem iteml = new ListViewItem();
-                FancyListView.ImageSubItem subItem2 = new FancyListView.ImageSubItem();
+                ListViewItem item = new ListViewItem();
+                FancyListView.ImageSubItem subItem = new FancyListView.ImageSubItem();
 
-                iteml.Text = _Parent.IMEngine.MountedIsoAtIndex[nCount];
-                subItem2.ImageIndex = 0;
-                iteml.SubItems.Add(subItem2);
+                item.Text = _Parent.IMEngine.MountedIsoAtIndex[nCount];
+                subItem.ImageIndex = 0;
+                item.SubItems.Add(subItem);
 
-                fancyListView_mountedIso.Items.Add(iteml);
+                fancyListView_mountedIso.Items.Add(item);
             }
         }
 
@@ -108,14 +108,14 @@ namespace ServerAddIn
             {
                 nCount--;
 
-                ListViewItem iteml = new ListViewItem();
-                FancyListView.ImageSubItem subItem2 = new FancyListView.ImageSubItem();
+                ListViewItem item = new ListViewItem();
+                FancyListView.ImageSubItem subItem = new FancyListView.ImageSubItem();
 
-                iteml.Text = _Parent.IMEngine.WatchedFolderAtIndex[nCount];
-                subItem2.ImageIndex = 0;
-                iteml.SubItems.Add(subItem2);
+                item.Text = _Parent.IMEngine.WatchedFolderAtIndex[nCount];
+                subItem.ImageIndex = 0;
+                item.SubItems.Add(subItem);
 
-                fancyListView_watchedFolders.Items.Add(iteml);
+                fancyListView_watchedFolders.Items.Add(item);
             }
         }
 
@@ -250,15 +250,15 @@ namespace ServerAddIn
                     return;
                 }
 
-                ListViewItem iteml = new ListViewItem();
-                FancyListView.ImageSubItem subItem2 = new FancyListView.ImageSubItem();
+                ListViewItem item = new ListViewItem();
+                FancyListView.ImageSubItem subItem = new FancyListView.ImageSubItem();
 
-                iteml.Text = dlg.FileName;
-                subItem2.ImageIndex = 0;
-                iteml.SubItems.Add( subItem2 );
+                item.Text = dlg.FileName;
+                subItem.ImageIndex = 0;
+                item.SubItems.Add( subItem );
                 // The row is added before the engine mounts. If MountIso fails, the next tick sees
                 // unequal counts and rebuilds the list from the engine.
-                fancyListView_mountedIso.Items.Add( iteml );
+                fancyListView_mountedIso.Items.Add( item );
 
                 _Parent.IMEngine.MountIso(dlg.FileName);
                 _Parent.IMEngine.FlushSettings();
@@ -314,13 +314,13 @@ namespace ServerAddIn
             {
                 string dirname = dlg.SelectedPath;
 
-                ListViewItem iteml = new ListViewItem();
-                FancyListView.ImageSubItem subItem2 = new FancyListView.ImageSubItem();
+                ListViewItem item = new ListViewItem();
+                FancyListView.ImageSubItem subItem = new FancyListView.ImageSubItem();
 
-                iteml.Text = dirname;
-                subItem2.ImageIndex = 0;
-                iteml.SubItems.Add( subItem2 );
-                fancyListView_watchedFolders.Items.Add( iteml );
+                item.Text = dirname;
+                subItem.ImageIndex = 0;
+                item.SubItems.Add( subItem );
+                fancyListView_watchedFolders.Items.Add( item );
 
                 _Parent.IMEngine.AddWatchedFolder(dirname);
                 _Parent.IMEngine.FlushSettings();
