@@ -34,7 +34,7 @@ namespace ServerAddIn
             _Parent.IMServices.OpenUrl(_Link);
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void button_upgradeExit_Click(object sender, System.EventArgs e)
         {
             Close();
         }
