@@ -32,6 +32,10 @@ namespace ServerAddIn.Tests
             Directory.CreateDirectory(Path.Combine(Shares, "Public"));
             Environment.SetEnvironmentVariable("IMSERVE_DATA", Path.Combine(Dir, "data"));
             Environment.SetEnvironmentVariable("WHS_SHARES", Shares);
+            // Mono's file dialog opens in the folder it last showed, kept in the user's settings;
+            // one deleted since leaves it in a folder that refuses the typed path, so start it here.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", Dir });
             _Timer.Tick += AnswerDialog;
             _Timer.Start();
         }
